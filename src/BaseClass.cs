@@ -20,7 +20,7 @@ namespace PocketDaysToBirthday
         {
             get
             {
-                return Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                return Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             }
         }
 
@@ -127,6 +127,11 @@ namespace PocketDaysToBirthday
         }
         #endregion
         #region Build-in
+
+        public BaseClass()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Clean up any resources being used.
