@@ -24,7 +24,7 @@ namespace PocketDaysToBirthday
                     return false;
                 // Accepts whatever double.Parse accepts in the current culture, e.g. "1e3" or " 42
                 // "; any parse exception gives false.
-                double results = double.Parse(MayBeANum);
+                double.Parse(MayBeANum);
                 return true;
             }
             catch
