@@ -79,7 +79,7 @@ namespace PocketDaysToBirthday
             MyConfig.Vibrate = tmpNode.InnerText == "1";
             //VibrateTime
             tmpNode = doc.SelectSingleNode("//VibrateTime");
-            MyConfig.VibrateTime = Convert.ToInt32(tmpNode.InnerText.ToString());
+            MyConfig.VibrateTime = Convert.ToInt32(tmpNode.InnerText);
 
             tmpNode = doc.SelectSingleNode("//MyDateFormat");
             MyConfig.MyDateFormat = tmpNode.InnerText == "1";
